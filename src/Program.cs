@@ -10,6 +10,8 @@ namespace Sunucu
         static void Main(string[] args)
         {
             ServiceHost host = new ServiceHost(typeof(UrunYonetici));
+            host.AddServiceEndpoint(typeof(UrunYonetici), new BasicHttpBinding(), "http://localhost:8733/");
+            SurrogaterEkle(host);
             host.Open();
             Console.WriteLine(host.State);
             Console.WriteLine("Kapatmak için bir tuşa basın");
