@@ -28,10 +28,9 @@ namespace Sunucu
                 foreach (OperationDescription oDesc in item.Contract.Operations)
                 {
                     DataContractSerializerOperationBehavior dcsBehavior =
-                        oDesc.Behaviors.Find<DataContractSerializerOperationBehavior>()
-                            as DataContractSerializerOperationBehavior;
+                        oDesc.Behaviors.Find<DataContractSerializerOperationBehavior>();
                     // Operations without a DataContractSerializer behavior are left unchanged.
-                    if (oDesc.Behaviors.Find<DataContractSerializerOperationBehavior>() != null)
+                    if (dcsBehavior != null)
                         dcsBehavior.DataContractSurrogate = new UreticiSurrogater();
                 }
         }
